@@ -33,6 +33,7 @@ public class ScoringScript : MonoBehaviour
     }
     public void MainDisplayRelatedToPlayer()
     {
+        showMaxSpeed = Player.PlayerScript.speed;
         guiScript.GameMangInstance.speedText.text = showMaxSpeed.ToString("F0");
         guiScript.GameMangInstance.RemainingTimeText.text = SecondsRemainig.ToString("F0");
     }
