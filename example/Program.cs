@@ -64,7 +64,7 @@ public static class Program
                     Frames(w, 1, null);
                     break;
                 case "enter":
-                    Find(w[1]).SendMessage("OnTriggerEnter", ColliderOf(w[2]));
+                    Find(w[1]).SendMessage("OnTriggerEnter", ColliderOf(w[2]), SendMessageOptions.DontRequireReceiver);
                     break;
                 case "stay":
                     GameObject target = Find(w[1]);
@@ -73,12 +73,12 @@ public static class Program
                     {
                         if (other.gameObject.activeInHierarchy)
                         {
-                            target.SendMessage("OnTriggerStay", other);
+                            target.SendMessage("OnTriggerStay", other, SendMessageOptions.DontRequireReceiver);
                         }
                     });
                     break;
                 case "hit":
-                    Find(w[1]).SendMessage("OnControllerColliderHit", new ControllerColliderHit(Find(w[2])));
+                    Find(w[1]).SendMessage("OnControllerColliderHit", new ControllerColliderHit(Find(w[2])), SendMessageOptions.DontRequireReceiver);
                     break;
                 case "show":
                     Show();

@@ -4,6 +4,12 @@ using System.Linq;
 
 namespace UnityEngine
 {
+    public enum SendMessageOptions
+    {
+        RequireReceiver,
+        DontRequireReceiver
+    }
+
     public class GameObject
     {
         public string name;
@@ -83,7 +89,7 @@ namespace UnityEngine
         /// Calls the named method on every MonoBehaviour of this object, enabled or not; an inactive
         /// object gets no message.
         /// </summary>
-        public void SendMessage(string methodName, object value = null)
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             if (!activeInHierarchy)
             {
@@ -94,7 +100,7 @@ namespace UnityEngine
             {
                 received |= Engine.Send(b, methodName, value);
             }
-            if (!received)
+            if (!received && options == SendMessageOptions.RequireReceiver)
             {
                 Debug.Log("SendMessage " + methodName + " has no receiver!");
             }
