@@ -139,8 +139,8 @@ public class Player : MonoBehaviour
                         speed = minSpeed;
                     }
                 }
-                // Steering is inverted when reversing; buttons and axis both rotate, so pressing a
-                // button while reversing turns twice per step.
+                // Steering is inverted when reversing; the buttons and the axis each rotate once per
+                // step.
                 if (guiScript.GameMangInstance.keyPressedRight == true)
                 {
 
@@ -151,12 +151,12 @@ public class Player : MonoBehaviour
                     transform.Rotate(Vector3.up * rotationSpeed * Time.deltaTime);
                 }
 
-                if (Input.GetAxis("Horizontal") > 0 || guiScript.GameMangInstance.keyPressedRight == true)
+                if (Input.GetAxis("Horizontal") > 0)
                 {
                     transform.Rotate(Vector3.down * rotationSpeed * Time.deltaTime);
 
                 }
-                else if (Input.GetAxis("Horizontal") < 0 || guiScript.GameMangInstance.keyPressedLeft == true)
+                else if (Input.GetAxis("Horizontal") < 0)
                 {
                     transform.Rotate(Vector3.up * rotationSpeed * Time.deltaTime);
 
@@ -194,12 +194,12 @@ public class Player : MonoBehaviour
 
                     }
 
-                    if (Input.GetAxis("Horizontal") > 0 || guiScript.GameMangInstance.keyPressedRight == true)
+                    if (Input.GetAxis("Horizontal") > 0)
                     {
                         transform.Rotate(Vector3.down * rotationSpeed * Time.deltaTime);
 
                     }
-                    else if (Input.GetAxis("Horizontal") < 0 || guiScript.GameMangInstance.keyPressedLeft == true)
+                    else if (Input.GetAxis("Horizontal") < 0)
                     {
                         transform.Rotate(Vector3.up * rotationSpeed * Time.deltaTime);
                     }
@@ -223,7 +223,7 @@ public class Player : MonoBehaviour
                 {
                     speed = speed - fastBrake * Time.deltaTime;
                 }
-                if (speed < 0)
+                else if (speed < 0)
                 {
                     speed = speed + fastBrake * Time.deltaTime;
                 }
