@@ -127,7 +127,6 @@ public static class Scenes
         levels.endPoints = new GameObject[20];
         levels.FountPoints = new GameObject[20];
         levels.ContentsForLevels = new GameObject[20];
-        gui.Level1Contents = new GameObject[3];
         for (int i = 0; i < 20; i++)
         {
             levels.startPoints[i] = Point("StartPoint", i + 1, 0, 0);
@@ -136,14 +135,13 @@ public static class Scenes
             Make("Flame" + (i + 1), levels.endPoints[i]);
             levels.FountPoints[i] = Point("FountPoint", i + 1, 30, 110);
             levels.ContentsForLevels[i] = Point("Contents", i + 1, 0, 60);
+            GameObject[] contents = new GameObject[3];
             for (int j = 0; j < 3; j++)
             {
-                GameObject content = Make("Content" + (i + 1) + "_" + (j + 1), levels.ContentsForLevels[i]);
-                if (i == 0)
-                {
-                    gui.Level1Contents[j] = content;
-                }
+                contents[j] = Make("Content" + (i + 1) + "_" + (j + 1), levels.ContentsForLevels[i]);
             }
+            // The inspector's Level1Contents ... Level20Contents.
+            typeof(guiScript).GetField("Level" + (i + 1) + "Contents").SetValue(gui, contents);
         }
     }
 }

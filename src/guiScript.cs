@@ -327,6 +327,7 @@ public class guiScript : MonoBehaviour {
 				PauseMenu.SetActive (true);
 				PlayingModeMenu.SetActive (false);
 				mainState = MainState.PauseMenu;
+				SettingMenuInPauseMenu = true;
 				
 				//pause everything as well
 				LevelCompleteScript.Instance.enabled = false;
@@ -416,7 +417,7 @@ public class guiScript : MonoBehaviour {
 	//PlayingMode Pause menu button
 	public void PauseInPlayingMood()
 	{
-		// The pause button, unlike Escape, mutes only gameAudio[0]. It also sets
+		// The pause button, unlike Escape, mutes only gameAudio[0]. Like Escape, it sets
 		// SettingMenuInPauseMenu, so a settings menu opened from here returns to pause.
 		ShowAds.ShowUnityadd ();
 		PauseMenu.SetActive(true);
@@ -475,6 +476,8 @@ public class guiScript : MonoBehaviour {
 		// the panel changes. Without this, the truck would keep accelerating or turning into the
 		// new level.
 		GameMangInstance.keyPressedSpeed = false;
+		GameMangInstance.keyPressedReverse = false;
+		GameMangInstance.keyPressedBrake = false;
 		LevelCompleteMenu.SetActive (false);
 		LevelManager.Instance.enabled = true;
 		PlayingModeMenu.SetActive(true);
@@ -500,7 +503,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[1].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[1].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 150;
+			ScoringScript.ScoringInstance.SecondsRemainig = 145;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[1].SetActive(true);
 			//active end Points:
@@ -518,7 +521,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[2].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[2].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 145;
+			ScoringScript.ScoringInstance.SecondsRemainig = 140;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[2].SetActive(true);
 			//active end Points:
@@ -537,7 +540,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[3].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[3].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 140;
+			ScoringScript.ScoringInstance.SecondsRemainig = 135;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[3].SetActive(true);
 			//active end Points:
@@ -555,7 +558,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[4].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[4].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 135;
+			ScoringScript.ScoringInstance.SecondsRemainig = 130;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[4].SetActive(true);
 			//active end Points:
@@ -572,7 +575,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[5].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[5].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 130;
+			ScoringScript.ScoringInstance.SecondsRemainig = 125;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[5].SetActive(true);
 			//active end Points:
@@ -589,7 +592,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[6].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[6].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 125;
+			ScoringScript.ScoringInstance.SecondsRemainig = 120;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[6].SetActive(true);
 			//active end Points:
@@ -606,7 +609,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[7].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[7].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 120;
+			ScoringScript.ScoringInstance.SecondsRemainig = 115;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[7].SetActive(true);
 			//active end Points:
@@ -623,7 +626,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[8].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[8].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 115;
+			ScoringScript.ScoringInstance.SecondsRemainig = 110;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[8].SetActive(true);
 			//active end Points:
@@ -640,7 +643,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[9].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[9].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 110;
+			ScoringScript.ScoringInstance.SecondsRemainig = 100;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[9].SetActive(true);
 			//active end Points:
@@ -657,7 +660,7 @@ public class guiScript : MonoBehaviour {
 			LevelManager.Instance.WaterFount.transform.position = LevelManager.Instance.FountPoints[10].transform.position;
 			LevelManager.Instance.WaterFount.transform.forward = LevelManager.Instance.FountPoints[10].transform.forward;
 			//seconds reset
-			ScoringScript.ScoringInstance.SecondsRemainig = 100;
+			ScoringScript.ScoringInstance.SecondsRemainig = 110;
 			//active content:
 			LevelManager.Instance.ContentsForLevels[10].SetActive(true);
 			//active end Points:
@@ -1003,12 +1006,14 @@ public class guiScript : MonoBehaviour {
 	
 	/// <summary>
 	/// Restarts the current level without changing levelState. The timer values match
-	/// GoToNextLevel's for levels 1 to 9 and 11 to 20.
+	/// SetLevel's, and GoToNextLevel's for levels 2 to 20.
 	/// </summary>
 	public void RestartGame()
 	{
 		LevelManager.Instance.FollowEndPoint = false;
 		GameMangInstance.keyPressedSpeed = false;
+		GameMangInstance.keyPressedReverse = false;
+		GameMangInstance.keyPressedBrake = false;
 		keyPressedRight = false;
 		keyPressedLeft = false;
 		GameMangInstance.PlayerArrowShow ();
@@ -1058,7 +1063,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 145;
 			LevelManager.Instance.ContentsForLevels [1].SetActive (true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level2Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[1].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1076,7 +1081,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 140;
 			LevelManager.Instance.ContentsForLevels[2].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level3Contents.Length; i++)
 			{ 
 				LevelManager.Instance.ContentsForLevels[2].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1093,7 +1098,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 135;
 			LevelManager.Instance.ContentsForLevels[3].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level4Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[3].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1111,7 +1116,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 130;
 			LevelManager.Instance.ContentsForLevels[4].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level5Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[4].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1127,7 +1132,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 125;
 			LevelManager.Instance.ContentsForLevels[5].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level6Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[5].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1145,7 +1150,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 120;
 			LevelManager.Instance.ContentsForLevels[6].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level7Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[6].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1163,7 +1168,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 115;
 			LevelManager.Instance.ContentsForLevels[7].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level8Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[7].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1181,7 +1186,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 110;
 			LevelManager.Instance.ContentsForLevels[8].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level9Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[8].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1198,7 +1203,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 100;
 			LevelManager.Instance.ContentsForLevels[9].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level10Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[9].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1216,7 +1221,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 110;
 			LevelManager.Instance.ContentsForLevels[10].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level11Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[10].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1232,7 +1237,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 110;
 			LevelManager.Instance.ContentsForLevels[11].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level12Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[11].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1249,7 +1254,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 110;
 			LevelManager.Instance.ContentsForLevels[12].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level13Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[12].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1265,7 +1270,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 110;
 			LevelManager.Instance.ContentsForLevels[13].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level14Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[13].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1284,7 +1289,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 110;
 			LevelManager.Instance.ContentsForLevels[14].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level15Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[14].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1300,7 +1305,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 100;
 			LevelManager.Instance.ContentsForLevels[15].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level16Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[15].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1316,7 +1321,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 100;
 			LevelManager.Instance.ContentsForLevels[16].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level17Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[16].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1333,7 +1338,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 100;
 			LevelManager.Instance.ContentsForLevels[17].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level18Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[17].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1351,7 +1356,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 90;
 			LevelManager.Instance.ContentsForLevels[18].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level19Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[18].transform.GetChild(i).gameObject.SetActive(true);
 			}
@@ -1370,7 +1375,7 @@ public class guiScript : MonoBehaviour {
 			ScoringScript.ScoringInstance.SecondsRemainig = 80;
 			LevelManager.Instance.ContentsForLevels[19].SetActive(true);
 			//content child active:
-			for(int i = 0; i < Level1Contents.Length; i++)
+			for(int i = 0; i < Level20Contents.Length; i++)
 			{
 				LevelManager.Instance.ContentsForLevels[19].transform.GetChild(i).gameObject.SetActive(true);
 			}

@@ -89,6 +89,9 @@ public class RuleTests : GameTest
         Do("click Managers ControlSettingFun", "key Escape", "frames 1");
         Assert.Equal(guiScript.MainState.PauseMenu, Gui.mainState);
         Assert.False(Gui.MainMenu.activeSelf);
+        Do("click Managers PlayInPauseMode", "key Escape", "frames 1", "click Managers ControlSettingFun", "click Managers ControlSettingExitFun");
+        Assert.Equal(guiScript.MainState.PauseMenu, Gui.mainState);
+        Assert.False(Gui.MainMenu.activeSelf);
     }
 
     [Fact]
@@ -163,6 +166,18 @@ public class RuleTests : GameTest
         Assert.False(Levels.endPoints[0].activeSelf);
         Do("click Managers PlayInPauseMode", "frames 51");
         Assert.True(Levels.endPoints[0].activeSelf);
+    }
+
+    [Fact]
+    public void Restart_brings_back_the_levels_own_contents()
+    {
+        Gui.Level1Contents = new GameObject[4];
+        Do("click Managers LevelMode", "click Managers SetLevel 2", "key Escape", "frames 1");
+        Levels.ContentsForLevels[1].transform.GetChild(2).gameObject.SetActive(false);
+        Do("click Managers RestartGame");
+        Assert.DoesNotContain("error", Output);
+        Assert.True(Levels.ContentsForLevels[1].transform.GetChild(2).gameObject.activeSelf);
+        Assert.True(ScoringScript.ScoringInstance.enabled);
     }
 
     [Fact]
