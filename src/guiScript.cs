@@ -451,9 +451,9 @@ public class guiScript : MonoBehaviour {
 		// If musicstate was never saved, the music muted on pause stays muted after resuming.
 		if(PlayerPrefs.HasKey("musicstate"))
 		{
-			int Statee = PlayerPrefs.GetInt("musicstate");
+			int state = PlayerPrefs.GetInt("musicstate");
 			//on
-			if(Statee == 0)
+			if(state == 0)
 			{
 				soundScript.SoundInstance.gameAudio[0].mute = false;	
 			}
@@ -1405,9 +1405,9 @@ public class guiScript : MonoBehaviour {
 		// state is on (0).
 		if(PlayerPrefs.HasKey("musicstate"))
 		{
-			int Statee = PlayerPrefs.GetInt("musicstate");
+			int state = PlayerPrefs.GetInt("musicstate");
 			//on
-			if(Statee == 0)
+			if(state == 0)
 			{
 				soundScript.SoundInstance.gameAudio[0].mute = false;	
 			}
