@@ -36,40 +36,40 @@ public static class Program
 
     public static void Run(string line)
     {
-        string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-        if (w.Length == 0 || w[0].StartsWith("#"))
+        string[] words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0 || words[0].StartsWith("#"))
         {
             return;
         }
         try
         {
-            switch (w[0])
+            switch (words[0])
             {
                 case "click":
-                    Find(w[1]).SendMessage(w[2], w.Length > 3 ? (object)int.Parse(w[3]) : null);
+                    Find(words[1]).SendMessage(words[2], words.Length > 3 ? (object)int.Parse(words[3]) : null);
                     break;
                 case "key":
-                    Input.PressKey(Enum.Parse<KeyCode>(w[1]));
+                    Input.PressKey(Enum.Parse<KeyCode>(words[1]));
                     break;
                 case "axis":
-                    Input.SetAxis(w[1], Number(w[2]));
+                    Input.SetAxis(words[1], Number(words[2]));
                     break;
                 case "tilt":
-                    Input.acceleration = new Vector3(Number(w[1]), 0, 0);
+                    Input.acceleration = new Vector3(Number(words[1]), 0, 0);
                     break;
                 case "tap":
-                    Input.Tap(Number(w[1]), Number(w[2]));
+                    Input.Tap(Number(words[1]), Number(words[2]));
                     break;
                 case "frames":
-                    Frames(w, 1, null);
+                    Frames(words, 1, null);
                     break;
                 case "enter":
-                    Find(w[1]).SendMessage("OnTriggerEnter", ColliderOf(w[2]), SendMessageOptions.DontRequireReceiver);
+                    Find(words[1]).SendMessage("OnTriggerEnter", ColliderOf(words[2]), SendMessageOptions.DontRequireReceiver);
                     break;
                 case "stay":
-                    GameObject target = Find(w[1]);
-                    Collider other = ColliderOf(w[2]);
-                    Frames(w, 3, () =>
+                    GameObject target = Find(words[1]);
+                    Collider other = ColliderOf(words[2]);
+                    Frames(words, 3, () =>
                     {
                         if (other.gameObject.activeInHierarchy)
                         {
@@ -78,13 +78,13 @@ public static class Program
                     });
                     break;
                 case "hit":
-                    Find(w[1]).SendMessage("OnControllerColliderHit", new ControllerColliderHit(Find(w[2])), SendMessageOptions.DontRequireReceiver);
+                    Find(words[1]).SendMessage("OnControllerColliderHit", new ControllerColliderHit(Find(words[2])), SendMessageOptions.DontRequireReceiver);
                     break;
                 case "show":
                     Show();
                     break;
                 default:
-                    throw new FormatException("unknown command '" + w[0] + "'");
+                    throw new FormatException("unknown command '" + words[0] + "'");
             }
             Engine.LoadPending();
         }
@@ -94,9 +94,9 @@ public static class Program
         }
     }
 
-    static void Frames(string[] w, int at, Action physicsStep)
+    static void Frames(string[] words, int at, Action physicsStep)
     {
-        int n = int.Parse(w[at]);
+        int n = int.Parse(words[at]);
         for (int i = 0; i < n; i++)
         {
             Engine.Frame(physicsStep);

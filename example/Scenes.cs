@@ -127,7 +127,7 @@ public static class Scenes
         levels.endPoints = new GameObject[20];
         levels.FountPoints = new GameObject[20];
         levels.ContentsForLevels = new GameObject[20];
-        for (int i = 0; i < 20; i++)
+        for (int i = 0; i < levels.startPoints.Length; i++)
         {
             levels.startPoints[i] = Point("StartPoint", i + 1, 0, 0);
             levels.endPoints[i] = Point("EndPoint", i + 1, 30, 120);
@@ -136,7 +136,7 @@ public static class Scenes
             levels.FountPoints[i] = Point("FountPoint", i + 1, 30, 110);
             levels.ContentsForLevels[i] = Point("Contents", i + 1, 0, 60);
             GameObject[] contents = new GameObject[3];
-            for (int j = 0; j < 3; j++)
+            for (int j = 0; j < contents.Length; j++)
             {
                 contents[j] = Make("Content" + (i + 1) + "_" + (j + 1), levels.ContentsForLevels[i]);
             }
